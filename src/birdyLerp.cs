@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class birdyLerp : MonoBehaviour {
+	public bool dead;
+	public AudioClip dieClip;
+}
